@@ -1,0 +1,6 @@
+namespace OpenQA.Selenium.BiDi.Emulation;
+
+/// <summary>
+/// Result of the Emulation.SetGeolocationOverride command.
+/// </summary>
+public sealed record SetGeolocationOverrideResult : EmptyResult;

@@ -1,0 +1,10 @@
+using System.Diagnostics.CodeAnalysis;
+using System.Text.Json.Serialization;
+using OpenQA.Selenium.BiDi.Communication;
+
+namespace OpenQA.Selenium.BiDi.Permissions;
+
+/// <summary>
+/// Represents the result of setting a permission state.
+/// </summary>
+public sealed record SetPermissionResult : EmptyResult;
