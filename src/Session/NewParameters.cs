@@ -6,6 +6,6 @@ namespace OpenQA.Selenium.BiDi.Session;
 /// Parameters for creating a new session.
 /// </summary>
 /// <param name="Capabilities">JSON Object containing capabilities offered.</param>
-public record NewParameters(Capabilities Capabilities)
+public record NewParameters(CapabilitiesRequest Capabilities) : Parameters
 {
 }

@@ -7,6 +7,6 @@ namespace OpenQA.Selenium.BiDi.Session;
 /// </summary>
 /// <param name="SessionId">The identifier of the created session.</param>
 /// <param name="Capabilities">JSON Object containing capabilities offered.</param>
-public record NewResult(string SessionId, Capabilities Capabilities)
+public record NewResult(string SessionId, CapabilityResponse Capabilities) : EmptyResult
 {
 }

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Diagnostics.CodeAnalysis;
 using System.Text.Json;
 using System.Text.Json.Serialization;
-using System.Text.Json.Serialization.Converters;
 using System.Text.Json.Serialization.Metadata;
 using OpenQA.Selenium.BiDi.Browser;
 using OpenQA.Selenium.BiDi.BrowsingContext;
@@ -492,7 +491,7 @@ namespace OpenQA.Selenium.BiDi.Session
                     // AdditionalData through an object initializer after the constructor runs, so
                     // the parameter metadata must provide a fourth slot at index 3.
                     ObjectCreator = null,
-                    ObjectWithParameterizedConstructorCreator = static args => new global::OpenQA.Selenium.BiDi.Session.SubscribeParameters((global::System.Collections.Immutable.ImmutableArray<string>)args[0], (global::System.Collections.Immutable.ImmutableArray<global::OpenQA.Selenium.BiDi.BrowsingContext.BrowsingContext>?)args[1], (global::System.Collections.Immutable.ImmutableArray<global::OpenQA.Selenium.BiDi.Browser.UserContext>?)args[2]){ AdditionalData = (global::OpenQA.Selenium.BiDi.Session.AdditionalData)args[3] },
+                    ObjectWithParameterizedConstructorCreator = static args => new global::OpenQA.Selenium.BiDi.Session.SubscribeParameters((global::System.Collections.Immutable.ImmutableArray<string>)args[0], (global::System.Collections.Immutable.ImmutableArray<global::OpenQA.Selenium.BiDi.BrowsingContext.BrowsingContext>?)args[1], (global::System.Collections.Immutable.ImmutableArray<global::OpenQA.Selenium.BiDi.Browser.UserContext>?)args[2]){ AdditionalData = (global::OpenQA.Selenium.BiDi.Session.AdditionalData)args[3] ?? [] },
                     PropertyMetadataInitializer = _ => SubscribeParametersPropInit(options),
                     ConstructorParameterMetadataInitializer = SubscribeParametersCtorParamInit,
                     SerializeHandler = null

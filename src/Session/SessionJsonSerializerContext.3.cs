@@ -18,5 +18,6 @@ namespace OpenQA.Selenium.BiDi.Session;
 [JsonSerializable(typeof(UnsubscribeResult))]
 [JsonSourceGenerationOptions(
     DefaultIgnoreCondition = JsonIgnoreCondition.WhenWritingNull,
-    PropertyNamingPolicy = JsonKnownNamingPolicy.CamelCase)]
+    PropertyNamingPolicy = JsonKnownNamingPolicy.CamelCase,
+    Converters = [typeof(Json.Converters.ProxyConfigurationConverter)])]
 partial class SessionJsonSerializerContext : JsonSerializerContext;

@@ -7,9 +7,6 @@ using System.Text.Json.Serialization.Metadata;
 
 namespace OpenQA.Selenium.BiDi.Session;
 
-[JsonSourceGenerationOptions(
-    DefaultIgnoreCondition = JsonIgnoreCondition.WhenWritingNull,
-    PropertyNamingPolicy = JsonKnownNamingPolicy.CamelCase)]
 [JsonSerializable(typeof(Parameters))]
 [JsonSerializable(typeof(StatusResult))]
 [JsonSerializable(typeof(NewParameters))]

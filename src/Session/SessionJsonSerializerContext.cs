@@ -415,7 +415,7 @@ namespace OpenQA.Selenium.BiDi.Session
                 IsPublic = true,
                 IsVirtual = false,
                 DeclaringType = typeof(CapabilityResponse),
-                Converter = null,
+                Converter = new global::OpenQA.Selenium.BiDi.Json.Converters.UserPromptHandlerConverter(),
                 Getter = static obj => ((CapabilityResponse)obj).UnhandledPromptBehavior,
                 Setter = static (obj, value) => throw new InvalidOperationException("Setting init-only properties is not supported in source generation mode."),
                 IgnoreCondition = null,

@@ -5,50 +5,12 @@ using OpenQA.Selenium.BiDi.Browser;
 
 namespace OpenQA.Selenium.BiDi.Session;
 
-public record Parameters;
-
-public record StatusResult(bool Ready, string Message);
-
-public record NewParameters : Parameters
-{
-    public CapabilitiesRequest? Capabilities { get; init; }
-}
-
-/// <summary>
-/// Kept as raw JSON so whatever capabilities the browser returns are carried without a fixed shape.
-/// </summary>
-public record NewResult(string SessionId, System.Text.Json.JsonElement Capabilities);
-
-public record EndResult : EmptyResult;
-
-public record SubscribeParameters
-{
-    public SubscribeParameters(IEnumerable<string> events)
-    {
-        // The sequence is copied into an immutable array once here, so later changes to the
-        // caller's collection do not reach the message; a null sequence is not accepted.
-        Events = ImmutableArray.CreateRange(events);
-    }
-
-    public ImmutableArray<string> Events { get; init; }
-
-    /// <summary>
-    /// Left null, the serializer omits this field entirely, which differs from sending an empty
-    /// array.
-    /// </summary>
-    public ImmutableArray<string>? Contexts { get; init; }
-
-    public ImmutableArray<UserContext>? UserContexts { get; init; }
-}
-
-public record SubscribeResult(string Subscription);
-
-public record UnsubscribeByIdParameters(IEnumerable<string> Subscriptions) : Parameters;
-
-public record UnsubscribeResult : EmptyResult;
+public record StatusResult(bool Ready, string Message) : EmptyResult;
 
 public record CapabilitiesRequest
 {
+    public CapabilityRequest? AlwaysMatch { get; init; }
+    public ImmutableArray<CapabilityRequest>? FirstMatch { get; init; }
     public UserPromptHandler? UnhandledPromptBehavior { get; init; }
 }
 
@@ -74,18 +36,4 @@ public enum UserPromptHandlerType
     Accept,
     Dismiss,
     Ignore,
-}
-
-[JsonSerializable(typeof(Parameters))]
-[JsonSerializable(typeof(StatusResult))]
-[JsonSerializable(typeof(NewParameters))]
-[JsonSerializable(typeof(NewResult))]
-[JsonSerializable(typeof(EndResult))]
-[JsonSerializable(typeof(SubscribeParameters))]
-[JsonSerializable(typeof(SubscribeResult))]
-[JsonSerializable(typeof(UnsubscribeByIdParameters))]
-[JsonSerializable(typeof(UnsubscribeResult))]
-[JsonSourceGenerationOptions(PropertyNamingPolicy = JsonKnownNamingPolicy.CamelCase, DefaultIgnoreCondition = JsonIgnoreCondition.WhenWritingNull)]
-internal partial class SessionJsonSerializerContext : JsonSerializerContext
-{
 }

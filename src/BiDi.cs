@@ -1,0 +1,36 @@
+using OpenQA.Selenium.BiDi.Communication;
+using OpenQA.Selenium.BiDi.Session;
+
+namespace OpenQA.Selenium.BiDi;
+
+/// <summary>
+/// A connection to a WebDriver BiDi endpoint, with one property per module.
+/// </summary>
+public sealed class BiDi : IAsyncDisposable
+{
+    private readonly Broker _broker;
+
+    private BiDi(Broker broker)
+    {
+        _broker = broker;
+        Session = new SessionModule(broker);
+    }
+
+    /// <summary>
+    /// The session module: status, new, end, subscribe and unsubscribe.
+    /// </summary>
+    public SessionModule Session { get; }
+
+    /// <summary>
+    /// Opens a connection to the WebDriver BiDi endpoint at <paramref name="url"/>.
+    /// </summary>
+    public static async Task<BiDi> ConnectAsync(string url, CancellationToken cancellationToken = default)
+    {
+        return new BiDi(await Broker.ConnectAsync(new Uri(url), cancellationToken).ConfigureAwait(false));
+    }
+
+    /// <summary>
+    /// Closes the connection.
+    /// </summary>
+    public ValueTask DisposeAsync() => _broker.DisposeAsync();
+}
