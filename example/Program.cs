@@ -1,4 +1,5 @@
 using OpenQA.Selenium.BiDi;
+using OpenQA.Selenium.BiDi.BrowsingContext;
 using OpenQA.Selenium.BiDi.Session;
 
 string url = Environment.GetEnvironmentVariable("BIDI_URL") ?? "ws://127.0.0.1:9515/session";
@@ -21,6 +22,18 @@ var subscribed = await bidi.Session.SubscribeAsync(["browsingContext.load"]);
 Console.WriteLine($"subscribed: {subscribed.Subscription.Value}");
 await bidi.Session.UnsubscribeAsync([subscribed.Subscription]);
 Console.WriteLine("unsubscribed");
+
+var tab = (await bidi.BrowsingContext.GetTreeAsync()).Contexts[0].Context;
+string page = "data:text/html," + Uri.EscapeDataString("<h1 id='title'>Hello, BiDi</h1>");
+var navigated = await bidi.BrowsingContext.NavigateAsync(tab, page, ReadinessState.Complete);
+Console.WriteLine($"navigated: {navigated.Navigation} {navigated.Url}");
+
+var located = await bidi.BrowsingContext.LocateNodesAsync(tab, new CssLocator("h1"));
+var heading = located.Nodes.Single();
+Console.WriteLine($"located: <{heading.Value?.LocalName} id={heading.Value?.Attributes?["id"]}> {heading.SharedId}");
+
+var screenshot = await bidi.BrowsingContext.CaptureScreenshotAsync(tab);
+Console.WriteLine($"screenshot: {Convert.FromBase64String(screenshot.Data).Length} bytes");
 
 await bidi.Session.EndAsync();
 Console.WriteLine("session ended");

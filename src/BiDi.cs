@@ -1,3 +1,4 @@
+using OpenQA.Selenium.BiDi.BrowsingContext;
 using OpenQA.Selenium.BiDi.Communication;
 using OpenQA.Selenium.BiDi.Session;
 
@@ -14,12 +15,18 @@ public sealed class BiDi : IAsyncDisposable
     {
         _broker = broker;
         Session = new SessionModule(broker);
+        BrowsingContext = new BrowsingContextModule(broker);
     }
 
     /// <summary>
     /// The session module: status, new, end, subscribe and unsubscribe.
     /// </summary>
     public SessionModule Session { get; }
+
+    /// <summary>
+    /// The browsingContext module: tabs, navigation, screenshots, printing, prompts and nodes.
+    /// </summary>
+    public BrowsingContextModule BrowsingContext { get; }
 
     /// <summary>
     /// Opens a connection to the WebDriver BiDi endpoint at <paramref name="url"/>.

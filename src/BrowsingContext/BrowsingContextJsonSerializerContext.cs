@@ -52,7 +52,8 @@ namespace OpenQA.Selenium.BiDi.BrowsingContext;
 [JsonSerializable(typeof(UserPromptOpenedEventArgs))]
 [JsonSourceGenerationOptions(
     DefaultIgnoreCondition = JsonIgnoreCondition.WhenWritingNull,
-    PropertyNamingPolicy = JsonKnownNamingPolicy.CamelCase)]
+    PropertyNamingPolicy = JsonKnownNamingPolicy.CamelCase,
+    Converters = [typeof(Json.Converters.OptionalConverter)])]
 [System.CodeDom.Compiler.GeneratedCode("System.Text.Json.SourceGeneration", "8.0.12.31117")]
 internal partial class BrowsingContextJsonSerializerContext : JsonSerializerContext, System.Text.Json.Serialization.Metadata.IJsonTypeInfoResolver
 {
