@@ -25,8 +25,12 @@ Console.WriteLine("unsubscribed");
 
 var tab = (await bidi.BrowsingContext.GetTreeAsync()).Contexts[0].Context;
 string page = "data:text/html," + Uri.EscapeDataString("<h1 id='title'>Hello, BiDi</h1>");
+var loaded = new TaskCompletionSource<LoadEventArgs>(TaskCreationOptions.RunContinuationsAsynchronously);
+await bidi.BrowsingContext.OnLoadAsync(e => loaded.TrySetResult(e));
 var navigated = await bidi.BrowsingContext.NavigateAsync(tab, page, ReadinessState.Complete);
 Console.WriteLine($"navigated: {navigated.Navigation} {navigated.Url}");
+var load = await loaded.Task.WaitAsync(TimeSpan.FromSeconds(10));
+Console.WriteLine($"load event: navigation {load.Navigation} at {load.Timestamp}");
 
 var located = await bidi.BrowsingContext.LocateNodesAsync(tab, new CssLocator("h1"));
 var heading = located.Nodes.Single();

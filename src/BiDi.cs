@@ -15,7 +15,7 @@ public sealed class BiDi : IAsyncDisposable
     {
         _broker = broker;
         Session = new SessionModule(broker);
-        BrowsingContext = new BrowsingContextModule(broker);
+        BrowsingContext = new BrowsingContextModule(broker, Session);
     }
 
     /// <summary>

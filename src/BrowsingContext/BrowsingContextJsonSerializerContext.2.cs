@@ -56,6 +56,20 @@ internal partial class BrowsingContextJsonSerializerContext
     private JsonTypeInfo<StopScreencastResult> _StopScreencastResult;
     private JsonTypeInfo<TraverseHistoryParameters> _TraverseHistoryParameters;
     private JsonTypeInfo<TraverseHistoryResult> _TraverseHistoryResult;
+    private JsonTypeInfo<ContextCreatedEventArgs> _ContextCreatedEventArgs;
+    private JsonTypeInfo<ContextDestroyedEventArgs> _ContextDestroyedEventArgs;
+    private JsonTypeInfo<NavigationStartedEventArgs> _NavigationStartedEventArgs;
+    private JsonTypeInfo<FragmentNavigatedEventArgs> _FragmentNavigatedEventArgs;
+    private JsonTypeInfo<HistoryUpdatedEventArgs> _HistoryUpdatedEventArgs;
+    private JsonTypeInfo<DomContentLoadedEventArgs> _DomContentLoadedEventArgs;
+    private JsonTypeInfo<LoadEventArgs> _LoadEventArgs;
+    private JsonTypeInfo<DownloadWillBeginEventArgs> _DownloadWillBeginEventArgs;
+    private JsonTypeInfo<DownloadEndEventArgs> _DownloadEndEventArgs;
+    private JsonTypeInfo<NavigationAbortedEventArgs> _NavigationAbortedEventArgs;
+    private JsonTypeInfo<NavigationCommittedEventArgs> _NavigationCommittedEventArgs;
+    private JsonTypeInfo<NavigationFailedEventArgs> _NavigationFailedEventArgs;
+    private JsonTypeInfo<UserPromptOpenedEventArgs> _UserPromptOpenedEventArgs;
+    private JsonTypeInfo<UserPromptClosedEventArgs> _UserPromptClosedEventArgs;
 
     private static readonly JsonEncodedText PropName_handle = JsonEncodedText.Encode("handle");
     private static readonly JsonEncodedText PropName_hasValue = JsonEncodedText.Encode("hasValue");
@@ -80,6 +94,7 @@ internal partial class BrowsingContextJsonSerializerContext
         DefaultIgnoreCondition = JsonIgnoreCondition.WhenWritingNull,
         PropertyNamingPolicy = JsonNamingPolicy.CamelCase,
         Converters = { new global::OpenQA.Selenium.BiDi.Json.Converters.OptionalConverter() },
+        AllowOutOfOrderMetadataProperties = true,
     };
 
     /// <summary>
@@ -143,6 +158,20 @@ internal partial class BrowsingContextJsonSerializerContext
     public JsonTypeInfo<StopScreencastResult> StopScreencastResult => _StopScreencastResult ??= (JsonTypeInfo<StopScreencastResult>)Options.GetTypeInfo(typeof(StopScreencastResult));
     public JsonTypeInfo<TraverseHistoryParameters> TraverseHistoryParameters => _TraverseHistoryParameters ??= (JsonTypeInfo<TraverseHistoryParameters>)Options.GetTypeInfo(typeof(TraverseHistoryParameters));
     public JsonTypeInfo<TraverseHistoryResult> TraverseHistoryResult => _TraverseHistoryResult ??= (JsonTypeInfo<TraverseHistoryResult>)Options.GetTypeInfo(typeof(TraverseHistoryResult));
+    public JsonTypeInfo<ContextCreatedEventArgs> ContextCreatedEventArgs => _ContextCreatedEventArgs ??= (JsonTypeInfo<ContextCreatedEventArgs>)Options.GetTypeInfo(typeof(ContextCreatedEventArgs));
+    public JsonTypeInfo<ContextDestroyedEventArgs> ContextDestroyedEventArgs => _ContextDestroyedEventArgs ??= (JsonTypeInfo<ContextDestroyedEventArgs>)Options.GetTypeInfo(typeof(ContextDestroyedEventArgs));
+    public JsonTypeInfo<NavigationStartedEventArgs> NavigationStartedEventArgs => _NavigationStartedEventArgs ??= (JsonTypeInfo<NavigationStartedEventArgs>)Options.GetTypeInfo(typeof(NavigationStartedEventArgs));
+    public JsonTypeInfo<FragmentNavigatedEventArgs> FragmentNavigatedEventArgs => _FragmentNavigatedEventArgs ??= (JsonTypeInfo<FragmentNavigatedEventArgs>)Options.GetTypeInfo(typeof(FragmentNavigatedEventArgs));
+    public JsonTypeInfo<HistoryUpdatedEventArgs> HistoryUpdatedEventArgs => _HistoryUpdatedEventArgs ??= (JsonTypeInfo<HistoryUpdatedEventArgs>)Options.GetTypeInfo(typeof(HistoryUpdatedEventArgs));
+    public JsonTypeInfo<DomContentLoadedEventArgs> DomContentLoadedEventArgs => _DomContentLoadedEventArgs ??= (JsonTypeInfo<DomContentLoadedEventArgs>)Options.GetTypeInfo(typeof(DomContentLoadedEventArgs));
+    public JsonTypeInfo<LoadEventArgs> LoadEventArgs => _LoadEventArgs ??= (JsonTypeInfo<LoadEventArgs>)Options.GetTypeInfo(typeof(LoadEventArgs));
+    public JsonTypeInfo<DownloadWillBeginEventArgs> DownloadWillBeginEventArgs => _DownloadWillBeginEventArgs ??= (JsonTypeInfo<DownloadWillBeginEventArgs>)Options.GetTypeInfo(typeof(DownloadWillBeginEventArgs));
+    public JsonTypeInfo<DownloadEndEventArgs> DownloadEndEventArgs => _DownloadEndEventArgs ??= (JsonTypeInfo<DownloadEndEventArgs>)Options.GetTypeInfo(typeof(DownloadEndEventArgs));
+    public JsonTypeInfo<NavigationAbortedEventArgs> NavigationAbortedEventArgs => _NavigationAbortedEventArgs ??= (JsonTypeInfo<NavigationAbortedEventArgs>)Options.GetTypeInfo(typeof(NavigationAbortedEventArgs));
+    public JsonTypeInfo<NavigationCommittedEventArgs> NavigationCommittedEventArgs => _NavigationCommittedEventArgs ??= (JsonTypeInfo<NavigationCommittedEventArgs>)Options.GetTypeInfo(typeof(NavigationCommittedEventArgs));
+    public JsonTypeInfo<NavigationFailedEventArgs> NavigationFailedEventArgs => _NavigationFailedEventArgs ??= (JsonTypeInfo<NavigationFailedEventArgs>)Options.GetTypeInfo(typeof(NavigationFailedEventArgs));
+    public JsonTypeInfo<UserPromptOpenedEventArgs> UserPromptOpenedEventArgs => _UserPromptOpenedEventArgs ??= (JsonTypeInfo<UserPromptOpenedEventArgs>)Options.GetTypeInfo(typeof(UserPromptOpenedEventArgs));
+    public JsonTypeInfo<UserPromptClosedEventArgs> UserPromptClosedEventArgs => _UserPromptClosedEventArgs ??= (JsonTypeInfo<UserPromptClosedEventArgs>)Options.GetTypeInfo(typeof(UserPromptClosedEventArgs));
 
     private JsonTypeInfo<global::OpenQA.Selenium.BiDi.Script.NodeRemoteValue> Create_NodeRemoteValue(JsonSerializerOptions options)
     {

@@ -53,7 +53,8 @@ namespace OpenQA.Selenium.BiDi.BrowsingContext;
 [JsonSourceGenerationOptions(
     DefaultIgnoreCondition = JsonIgnoreCondition.WhenWritingNull,
     PropertyNamingPolicy = JsonKnownNamingPolicy.CamelCase,
-    Converters = [typeof(Json.Converters.OptionalConverter)])]
+    Converters = [typeof(Json.Converters.OptionalConverter)],
+    AllowOutOfOrderMetadataProperties = true)]
 [System.CodeDom.Compiler.GeneratedCode("System.Text.Json.SourceGeneration", "8.0.12.31117")]
 internal partial class BrowsingContextJsonSerializerContext : JsonSerializerContext, System.Text.Json.Serialization.Metadata.IJsonTypeInfoResolver
 {

@@ -1,6 +1,8 @@
+using System.Text.Json.Serialization.Metadata;
 using OpenQA.Selenium.BiDi.Browser;
 using OpenQA.Selenium.BiDi.Communication;
 using OpenQA.Selenium.BiDi.Script;
+using OpenQA.Selenium.BiDi.Session;
 
 namespace OpenQA.Selenium.BiDi.BrowsingContext;
 
@@ -10,10 +12,12 @@ namespace OpenQA.Selenium.BiDi.BrowsingContext;
 public sealed class BrowsingContextModule
 {
     private readonly Broker _broker;
+    private readonly SessionModule _session;
 
-    internal BrowsingContextModule(Broker broker)
+    internal BrowsingContextModule(Broker broker, SessionModule session)
     {
         _broker = broker;
+        _session = session;
     }
 
     private static BrowsingContextJsonSerializerContext JsonContext => BrowsingContextJsonSerializerContext.Default;
@@ -186,5 +190,138 @@ public sealed class BrowsingContextModule
     public Task<TraverseHistoryResult> TraverseHistoryAsync(BrowsingContext context, long delta, CancellationToken cancellationToken = default)
     {
         return _broker.ExecuteCommandAsync("browsingContext.traverseHistory", new TraverseHistoryParameters(context, delta), JsonContext.TraverseHistoryParameters, JsonContext.TraverseHistoryResult, cancellationToken);
+    }
+
+    /// <summary>
+    /// Subscribes to browsingContext.contextCreated and calls <paramref name="handler"/> with each; unsubscribe
+    /// with <see cref="SessionModule.UnsubscribeAsync"/>.
+    /// </summary>
+    public Task<Subscription> OnContextCreatedAsync(Action<ContextCreatedEventArgs> handler, CancellationToken cancellationToken = default)
+    {
+        return OnEventAsync("browsingContext.contextCreated", JsonContext.ContextCreatedEventArgs, handler, cancellationToken);
+    }
+
+    /// <summary>
+    /// Subscribes to browsingContext.contextDestroyed and calls <paramref name="handler"/> with each; unsubscribe
+    /// with <see cref="SessionModule.UnsubscribeAsync"/>.
+    /// </summary>
+    public Task<Subscription> OnContextDestroyedAsync(Action<ContextDestroyedEventArgs> handler, CancellationToken cancellationToken = default)
+    {
+        return OnEventAsync("browsingContext.contextDestroyed", JsonContext.ContextDestroyedEventArgs, handler, cancellationToken);
+    }
+
+    /// <summary>
+    /// Subscribes to browsingContext.navigationStarted and calls <paramref name="handler"/> with each; unsubscribe
+    /// with <see cref="SessionModule.UnsubscribeAsync"/>.
+    /// </summary>
+    public Task<Subscription> OnNavigationStartedAsync(Action<NavigationStartedEventArgs> handler, CancellationToken cancellationToken = default)
+    {
+        return OnEventAsync("browsingContext.navigationStarted", JsonContext.NavigationStartedEventArgs, handler, cancellationToken);
+    }
+
+    /// <summary>
+    /// Subscribes to browsingContext.fragmentNavigated and calls <paramref name="handler"/> with each; unsubscribe
+    /// with <see cref="SessionModule.UnsubscribeAsync"/>.
+    /// </summary>
+    public Task<Subscription> OnFragmentNavigatedAsync(Action<FragmentNavigatedEventArgs> handler, CancellationToken cancellationToken = default)
+    {
+        return OnEventAsync("browsingContext.fragmentNavigated", JsonContext.FragmentNavigatedEventArgs, handler, cancellationToken);
+    }
+
+    /// <summary>
+    /// Subscribes to browsingContext.historyUpdated and calls <paramref name="handler"/> with each; unsubscribe
+    /// with <see cref="SessionModule.UnsubscribeAsync"/>.
+    /// </summary>
+    public Task<Subscription> OnHistoryUpdatedAsync(Action<HistoryUpdatedEventArgs> handler, CancellationToken cancellationToken = default)
+    {
+        return OnEventAsync("browsingContext.historyUpdated", JsonContext.HistoryUpdatedEventArgs, handler, cancellationToken);
+    }
+
+    /// <summary>
+    /// Subscribes to browsingContext.domContentLoaded and calls <paramref name="handler"/> with each; unsubscribe
+    /// with <see cref="SessionModule.UnsubscribeAsync"/>.
+    /// </summary>
+    public Task<Subscription> OnDomContentLoadedAsync(Action<DomContentLoadedEventArgs> handler, CancellationToken cancellationToken = default)
+    {
+        return OnEventAsync("browsingContext.domContentLoaded", JsonContext.DomContentLoadedEventArgs, handler, cancellationToken);
+    }
+
+    /// <summary>
+    /// Subscribes to browsingContext.load and calls <paramref name="handler"/> with each; unsubscribe
+    /// with <see cref="SessionModule.UnsubscribeAsync"/>.
+    /// </summary>
+    public Task<Subscription> OnLoadAsync(Action<LoadEventArgs> handler, CancellationToken cancellationToken = default)
+    {
+        return OnEventAsync("browsingContext.load", JsonContext.LoadEventArgs, handler, cancellationToken);
+    }
+
+    /// <summary>
+    /// Subscribes to browsingContext.downloadWillBegin and calls <paramref name="handler"/> with each; unsubscribe
+    /// with <see cref="SessionModule.UnsubscribeAsync"/>.
+    /// </summary>
+    public Task<Subscription> OnDownloadWillBeginAsync(Action<DownloadWillBeginEventArgs> handler, CancellationToken cancellationToken = default)
+    {
+        return OnEventAsync("browsingContext.downloadWillBegin", JsonContext.DownloadWillBeginEventArgs, handler, cancellationToken);
+    }
+
+    /// <summary>
+    /// Subscribes to browsingContext.downloadEnd and calls <paramref name="handler"/> with each; unsubscribe
+    /// with <see cref="SessionModule.UnsubscribeAsync"/>.
+    /// </summary>
+    public Task<Subscription> OnDownloadEndAsync(Action<DownloadEndEventArgs> handler, CancellationToken cancellationToken = default)
+    {
+        return OnEventAsync("browsingContext.downloadEnd", JsonContext.DownloadEndEventArgs, handler, cancellationToken);
+    }
+
+    /// <summary>
+    /// Subscribes to browsingContext.navigationAborted and calls <paramref name="handler"/> with each; unsubscribe
+    /// with <see cref="SessionModule.UnsubscribeAsync"/>.
+    /// </summary>
+    public Task<Subscription> OnNavigationAbortedAsync(Action<NavigationAbortedEventArgs> handler, CancellationToken cancellationToken = default)
+    {
+        return OnEventAsync("browsingContext.navigationAborted", JsonContext.NavigationAbortedEventArgs, handler, cancellationToken);
+    }
+
+    /// <summary>
+    /// Subscribes to browsingContext.navigationCommitted and calls <paramref name="handler"/> with each; unsubscribe
+    /// with <see cref="SessionModule.UnsubscribeAsync"/>.
+    /// </summary>
+    public Task<Subscription> OnNavigationCommittedAsync(Action<NavigationCommittedEventArgs> handler, CancellationToken cancellationToken = default)
+    {
+        return OnEventAsync("browsingContext.navigationCommitted", JsonContext.NavigationCommittedEventArgs, handler, cancellationToken);
+    }
+
+    /// <summary>
+    /// Subscribes to browsingContext.navigationFailed and calls <paramref name="handler"/> with each; unsubscribe
+    /// with <see cref="SessionModule.UnsubscribeAsync"/>.
+    /// </summary>
+    public Task<Subscription> OnNavigationFailedAsync(Action<NavigationFailedEventArgs> handler, CancellationToken cancellationToken = default)
+    {
+        return OnEventAsync("browsingContext.navigationFailed", JsonContext.NavigationFailedEventArgs, handler, cancellationToken);
+    }
+
+    /// <summary>
+    /// Subscribes to browsingContext.userPromptOpened and calls <paramref name="handler"/> with each; unsubscribe
+    /// with <see cref="SessionModule.UnsubscribeAsync"/>.
+    /// </summary>
+    public Task<Subscription> OnUserPromptOpenedAsync(Action<UserPromptOpenedEventArgs> handler, CancellationToken cancellationToken = default)
+    {
+        return OnEventAsync("browsingContext.userPromptOpened", JsonContext.UserPromptOpenedEventArgs, handler, cancellationToken);
+    }
+
+    /// <summary>
+    /// Subscribes to browsingContext.userPromptClosed and calls <paramref name="handler"/> with each; unsubscribe
+    /// with <see cref="SessionModule.UnsubscribeAsync"/>.
+    /// </summary>
+    public Task<Subscription> OnUserPromptClosedAsync(Action<UserPromptClosedEventArgs> handler, CancellationToken cancellationToken = default)
+    {
+        return OnEventAsync("browsingContext.userPromptClosed", JsonContext.UserPromptClosedEventArgs, handler, cancellationToken);
+    }
+
+    private async Task<Subscription> OnEventAsync<TEventArgs>(string method, JsonTypeInfo<TEventArgs> eventArgsTypeInfo, Action<TEventArgs> handler, CancellationToken cancellationToken)
+    {
+        var subscribed = await _session.SubscribeAsync([method], cancellationToken: cancellationToken).ConfigureAwait(false);
+        _broker.AddEventHandler(subscribed.Subscription, method, eventArgsTypeInfo, handler);
+        return subscribed.Subscription;
     }
 }

@@ -8,16 +8,19 @@ using OpenQA.Selenium.BiDi.Session;
 namespace OpenQA.Selenium.BiDi.Communication;
 
 /// <summary>
-/// Sends commands over the WebSocket and matches each reply to its command by id.
+/// Sends commands over the WebSocket, matches each reply to its command by id, and hands events
+/// to the handlers registered for their method.
 /// </summary>
 internal sealed class Broker : IAsyncDisposable
 {
     private readonly ClientWebSocket _socket;
     private readonly SemaphoreSlim _sendLock = new(1, 1);
     private readonly ConcurrentDictionary<long, TaskCompletionSource<JsonElement>> _pendingCommands = new();
+    private readonly ConcurrentDictionary<Subscription, (string Method, Action<JsonElement> Handler)> _eventHandlers = new();
     private readonly CancellationTokenSource _receiveCancellation = new();
     private readonly Task _receiving;
     private long _lastCommandId;
+    private Exception? _closed;
 
     private Broker(ClientWebSocket socket)
     {
@@ -65,6 +68,11 @@ internal sealed class Broker : IAsyncDisposable
 
         var reply = new TaskCompletionSource<JsonElement>(TaskCreationOptions.RunContinuationsAsynchronously);
         _pendingCommands[id] = reply;
+        if (_closed is { } closed)
+        {
+            reply.TrySetException(closed);
+        }
+
         try
         {
             await _sendLock.WaitAsync(cancellationToken).ConfigureAwait(false);
@@ -92,6 +100,26 @@ internal sealed class Broker : IAsyncDisposable
         finally
         {
             _pendingCommands.TryRemove(id, out _);
+        }
+    }
+
+    /// <summary>
+    /// Calls <paramref name="handler"/> with the decoded params of every <paramref name="method"/>
+    /// event, until <paramref name="subscription"/> ends.
+    /// </summary>
+    public void AddEventHandler<TEventArgs>(Subscription subscription, string method, JsonTypeInfo<TEventArgs> eventArgsTypeInfo, Action<TEventArgs> handler)
+    {
+        _eventHandlers[subscription] = (method, parameters => handler(parameters.Deserialize(eventArgsTypeInfo)!));
+    }
+
+    /// <summary>
+    /// Drops the handlers of subscriptions that ended.
+    /// </summary>
+    public void RemoveEventHandlers(IEnumerable<Subscription> subscriptions)
+    {
+        foreach (var subscription in subscriptions)
+        {
+            _eventHandlers.TryRemove(subscription, out _);
         }
     }
 
@@ -126,6 +154,7 @@ internal sealed class Broker : IAsyncDisposable
             closed = e;
         }
 
+        _closed = closed;
         foreach (var pending in _pendingCommands.Values)
         {
             pending.TrySetException(closed);
@@ -134,7 +163,18 @@ internal sealed class Broker : IAsyncDisposable
 
     private void Dispatch(JsonElement message)
     {
-        if (message.TryGetProperty("id", out var id) && id.ValueKind == JsonValueKind.Number
+        if (message.GetProperty("type").GetString() == "event")
+        {
+            string method = message.GetProperty("method").GetString()!;
+            foreach (var (handledMethod, handler) in _eventHandlers.Values)
+            {
+                if (handledMethod == method)
+                {
+                    handler(message.GetProperty("params"));
+                }
+            }
+        }
+        else if (message.TryGetProperty("id", out var id) && id.ValueKind == JsonValueKind.Number
             && _pendingCommands.TryGetValue(id.GetInt64(), out var reply))
         {
             reply.TrySetResult(message);

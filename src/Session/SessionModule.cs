@@ -57,10 +57,13 @@ public sealed class SessionModule
     }
 
     /// <summary>
-    /// Ends the given subscriptions.
+    /// Ends the given subscriptions; the handlers registered with them get no more events.
     /// </summary>
-    public Task<UnsubscribeResult> UnsubscribeAsync(IEnumerable<Subscription> subscriptions, CancellationToken cancellationToken = default)
+    public async Task<UnsubscribeResult> UnsubscribeAsync(IEnumerable<Subscription> subscriptions, CancellationToken cancellationToken = default)
     {
-        return _broker.ExecuteCommandAsync("session.unsubscribe", new UnsubscribeByIdParameters([.. subscriptions]), JsonContext.UnsubscribeByIdParameters, JsonContext.UnsubscribeResult, cancellationToken);
+        var parameters = new UnsubscribeByIdParameters([.. subscriptions]);
+        var result = await _broker.ExecuteCommandAsync("session.unsubscribe", parameters, JsonContext.UnsubscribeByIdParameters, JsonContext.UnsubscribeResult, cancellationToken).ConfigureAwait(false);
+        _broker.RemoveEventHandlers(parameters.Subscriptions);
+        return result;
     }
 }

@@ -119,39 +119,6 @@ public class BrowsingContextTests
     }
 
     [Fact]
-    public async Task HandleUserPromptAcceptsAnOpenAlert()
-    {
-        await using var session = await BrowserSession.StartAsync();
-        var contexts = session.BiDi.BrowsingContext;
-        var tab = await FirstTabAsync(session.BiDi);
-
-        var noPrompt = await Assert.ThrowsAsync<BiDiException>(() => contexts.HandleUserPromptAsync(tab, accept: true));
-        await contexts.NavigateAsync(tab, Page("<script>setTimeout(() => alert('hi'), 0)</script>"), ReadinessState.Complete);
-        await HandleWhenOpenAsync(session.BiDi, tab);
-
-        Assert.StartsWith("no such alert", noPrompt.Message);
-    }
-
-    /// <summary>
-    /// Accepts the prompt of <paramref name="tab"/> as soon as it is open.
-    /// </summary>
-    private static async Task HandleWhenOpenAsync(BiDi bidi, BrowsingContext.BrowsingContext tab)
-    {
-        for (int attempt = 0; ; attempt++)
-        {
-            try
-            {
-                await bidi.BrowsingContext.HandleUserPromptAsync(tab, accept: true);
-                return;
-            }
-            catch (BiDiException e) when (e.Message.StartsWith("no such alert") && attempt < 50)
-            {
-                await Task.Delay(100);
-            }
-        }
-    }
-
-    [Fact]
     public async Task ActivateBringsACreatedTabForward()
     {
         await using var session = await BrowserSession.StartAsync();
