@@ -1,5 +1,6 @@
 using OpenQA.Selenium.BiDi;
 using OpenQA.Selenium.BiDi.BrowsingContext;
+using OpenQA.Selenium.BiDi.Input;
 using OpenQA.Selenium.BiDi.Session;
 
 string url = Environment.GetEnvironmentVariable("BIDI_URL") ?? "ws://127.0.0.1:9515/session";
@@ -24,7 +25,9 @@ await bidi.Session.UnsubscribeAsync([subscribed.Subscription]);
 Console.WriteLine("unsubscribed");
 
 var tab = (await bidi.BrowsingContext.GetTreeAsync()).Contexts[0].Context;
-string page = "data:text/html," + Uri.EscapeDataString("<h1 id='title'>Hello, BiDi</h1>");
+string page = "data:text/html," + Uri.EscapeDataString(
+    "<h1 id='title'>Hello, BiDi</h1><div style='height:5000px'></div>" +
+    "<script>window.onscroll = () => alert('scrolled to ' + scrollY)</script>");
 var loaded = new TaskCompletionSource<LoadEventArgs>(TaskCreationOptions.RunContinuationsAsynchronously);
 await bidi.BrowsingContext.OnLoadAsync(e => loaded.TrySetResult(e));
 var navigated = await bidi.BrowsingContext.NavigateAsync(tab, page, ReadinessState.Complete);
@@ -38,6 +41,13 @@ Console.WriteLine($"located: <{heading.Value?.LocalName} id={heading.Value?.Attr
 
 var screenshot = await bidi.BrowsingContext.CaptureScreenshotAsync(tab);
 Console.WriteLine($"screenshot: {Convert.FromBase64String(screenshot.Data).Length} bytes");
+
+var prompted = new TaskCompletionSource<UserPromptOpenedEventArgs>(TaskCreationOptions.RunContinuationsAsynchronously);
+await bidi.BrowsingContext.OnUserPromptOpenedAsync(e => prompted.TrySetResult(e));
+await bidi.Input.PerformActionsAsync(tab, [new WheelSourceActions("wheel", [new WheelScrollAction(10, 10, 0, 400)])]);
+var alert = await prompted.Task.WaitAsync(TimeSpan.FromSeconds(10));
+Console.WriteLine($"scrolled, then the page said: {alert.Message}");
+await bidi.BrowsingContext.HandleUserPromptAsync(tab, accept: true);
 
 await bidi.Session.EndAsync();
 Console.WriteLine("session ended");

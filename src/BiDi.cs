@@ -1,5 +1,6 @@
 using OpenQA.Selenium.BiDi.BrowsingContext;
 using OpenQA.Selenium.BiDi.Communication;
+using OpenQA.Selenium.BiDi.Input;
 using OpenQA.Selenium.BiDi.Session;
 
 namespace OpenQA.Selenium.BiDi;
@@ -16,6 +17,7 @@ public sealed class BiDi : IAsyncDisposable
         _broker = broker;
         Session = new SessionModule(broker);
         BrowsingContext = new BrowsingContextModule(broker, Session);
+        Input = new InputModule(broker);
     }
 
     /// <summary>
@@ -27,6 +29,11 @@ public sealed class BiDi : IAsyncDisposable
     /// The browsingContext module: tabs, navigation, screenshots, printing, prompts and nodes.
     /// </summary>
     public BrowsingContextModule BrowsingContext { get; }
+
+    /// <summary>
+    /// The input module: actions of input sources, such as wheel scrolls.
+    /// </summary>
+    public InputModule Input { get; }
 
     /// <summary>
     /// Opens a connection to the WebDriver BiDi endpoint at <paramref name="url"/>.

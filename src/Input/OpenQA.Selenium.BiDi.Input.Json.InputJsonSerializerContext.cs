@@ -393,9 +393,9 @@ namespace OpenQA.Selenium.BiDi.Input
             {
                 // Handle is described as a value with its own converter rather than as an object
                 // with properties. Its JSON shape is entirely defined by Handle.Converter.
-                // useDefaultCustomConverter: true lets that converter be used when the options
-                // supply none for Handle.
-                global::System.Text.Json.Serialization.JsonConverter converter = ExpandConverter(typeof(global::OpenQA.Selenium.BiDi.Script.Handle), new global::OpenQA.Selenium.BiDi.Script.Handle.Converter(), options, useDefaultCustomConverter: true);
+                // validateCanConvert: true checks that the converter can convert Handle before
+                // it is used.
+                global::System.Text.Json.Serialization.JsonConverter converter = ExpandConverter(typeof(global::OpenQA.Selenium.BiDi.Script.Handle), new global::OpenQA.Selenium.BiDi.Script.Handle.Converter(), options, validateCanConvert: true);
                 // Value info has no property metadata, so the other Handle members play no part in
                 // how a Handle is written.
                 jsonTypeInfo = global::System.Text.Json.Serialization.Metadata.JsonMetadataServices.CreateValueInfo<global::OpenQA.Selenium.BiDi.Script.Handle>(options, converter);
