@@ -1,6 +1,8 @@
 using OpenQA.Selenium.BiDi;
 using OpenQA.Selenium.BiDi.BrowsingContext;
+using OpenQA.Selenium.BiDi.Emulation;
 using OpenQA.Selenium.BiDi.Input;
+using OpenQA.Selenium.BiDi.Permissions;
 using OpenQA.Selenium.BiDi.Session;
 
 string url = Environment.GetEnvironmentVariable("BIDI_URL") ?? "ws://127.0.0.1:9515/session";
@@ -48,6 +50,11 @@ await bidi.Input.PerformActionsAsync(tab, [new WheelSourceActions("wheel", [new 
 var alert = await prompted.Task.WaitAsync(TimeSpan.FromSeconds(10));
 Console.WriteLine($"scrolled, then the page said: {alert.Message}");
 await bidi.BrowsingContext.HandleUserPromptAsync(tab, accept: true);
+
+var granted = await bidi.Permissions.SetPermissionAsync(new PermissionDescriptor("geolocation"), PermissionState.Granted, "https://example.com");
+Console.WriteLine($"permission: {granted}");
+var overridden = await bidi.Emulation.SetGeolocationOverrideAsync(new GeolocationCoordinates(52.52, 13.405), [tab]);
+Console.WriteLine($"geolocation override: {overridden}");
 
 await bidi.Session.EndAsync();
 Console.WriteLine("session ended");

@@ -1,6 +1,8 @@
 using OpenQA.Selenium.BiDi.BrowsingContext;
 using OpenQA.Selenium.BiDi.Communication;
+using OpenQA.Selenium.BiDi.Emulation;
 using OpenQA.Selenium.BiDi.Input;
+using OpenQA.Selenium.BiDi.Permissions;
 using OpenQA.Selenium.BiDi.Session;
 
 namespace OpenQA.Selenium.BiDi;
@@ -18,6 +20,8 @@ public sealed class BiDi : IAsyncDisposable
         Session = new SessionModule(broker);
         BrowsingContext = new BrowsingContextModule(broker, Session);
         Input = new InputModule(broker);
+        Permissions = new PermissionsModule(broker);
+        Emulation = new EmulationModule(broker);
     }
 
     /// <summary>
@@ -34,6 +38,16 @@ public sealed class BiDi : IAsyncDisposable
     /// The input module: actions of input sources, such as wheel scrolls.
     /// </summary>
     public InputModule Input { get; }
+
+    /// <summary>
+    /// The permissions module: the state of a permission for an origin.
+    /// </summary>
+    public PermissionsModule Permissions { get; }
+
+    /// <summary>
+    /// The emulation module: a geolocation override.
+    /// </summary>
+    public EmulationModule Emulation { get; }
 
     /// <summary>
     /// Opens a connection to the WebDriver BiDi endpoint at <paramref name="url"/>.

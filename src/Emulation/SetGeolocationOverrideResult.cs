@@ -1,3 +1,5 @@
+using OpenQA.Selenium.BiDi.Session;
+
 namespace OpenQA.Selenium.BiDi.Emulation;
 
 /// <summary>
