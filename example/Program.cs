@@ -58,3 +58,7 @@ Console.WriteLine($"geolocation override: {overridden}");
 
 await bidi.Session.EndAsync();
 Console.WriteLine("session ended");
+
+// DevTools protocol 156: the domains of a session build each area's adapter on first read.
+var devToolsDomains = new OpenQA.Selenium.DevTools.V156.DevToolsSessionDomains(new OpenQA.Selenium.DevTools.DevToolsSession());
+Console.WriteLine($"devtools: {devToolsDomains.Page.GetType().FullName}, {devToolsDomains.Network.GetType().FullName}, {devToolsDomains.Runtime.GetType().FullName}");

@@ -9,7 +9,7 @@ namespace OpenQA.Selenium.BiDi.Json.Converters;
 /// Reads the prompt handler of a session's capabilities in its object form, or in the classic
 /// string form, such as "dismiss and notify", that Chromium answers when none was asked for.
 /// </summary>
-internal sealed class UserPromptHandlerConverter : JsonConverter<UserPromptHandler>
+internal sealed class UserPromptHandlerConverter : JsonConverter<UserPromptHandler?>
 {
     public override UserPromptHandler? Read(ref Utf8JsonReader reader, Type typeToConvert, JsonSerializerOptions options)
     {
@@ -22,13 +22,13 @@ internal sealed class UserPromptHandlerConverter : JsonConverter<UserPromptHandl
         return JsonSerializer.Deserialize(ref reader, ObjectForm(options));
     }
 
-    public override void Write(Utf8JsonWriter writer, UserPromptHandler value, JsonSerializerOptions options)
+    public override void Write(Utf8JsonWriter writer, UserPromptHandler? value, JsonSerializerOptions options)
     {
         JsonSerializer.Serialize(writer, value, ObjectForm(options));
     }
 
-    private static JsonTypeInfo<UserPromptHandler> ObjectForm(JsonSerializerOptions options)
+    private static JsonTypeInfo<UserPromptHandler?> ObjectForm(JsonSerializerOptions options)
     {
-        return (JsonTypeInfo<UserPromptHandler>)options.GetTypeInfo(typeof(UserPromptHandler));
+        return (JsonTypeInfo<UserPromptHandler?>)options.GetTypeInfo(typeof(UserPromptHandler));
     }
 }
