@@ -15,8 +15,8 @@ internal sealed class UserPromptHandlerConverter : JsonConverter<UserPromptHandl
     {
         if (reader.TokenType == JsonTokenType.String)
         {
-            string behavior = reader.GetString()!.Split(' ')[0];
-            return JsonSerializer.Deserialize($$"""{"default":"{{behavior}}"}""", ObjectForm(options));
+            // The classic form names the behavior first: "dismiss and notify" dismisses.
+            return new UserPromptHandler { Default = Enum.Parse<UserPromptHandlerType>(reader.GetString()!.Split(' ')[0], ignoreCase: true) };
         }
 
         return JsonSerializer.Deserialize(ref reader, ObjectForm(options));
