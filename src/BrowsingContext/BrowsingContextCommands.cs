@@ -192,18 +192,22 @@ public record StartScreencastParameters(BrowsingContext Context) : Parameters;
 /// <summary>
 /// Result of browsingContext.startScreencast.
 /// </summary>
-public record StartScreencastResult : EmptyResult;
+/// <param name="Screencast">The id of the recording, which stopScreencast takes.</param>
+/// <param name="Path">The path of the file the recording is written to.</param>
+public record StartScreencastResult(string Screencast, string Path) : EmptyResult;
 
 /// <summary>
 /// Parameters of browsingContext.stopScreencast.
 /// </summary>
-/// <param name="Context">The context whose recording stops.</param>
-public record StopScreencastParameters(BrowsingContext Context) : Parameters;
+/// <param name="Screencast">The id of the recording to stop, as startScreencast gave it.</param>
+public record StopScreencastParameters(string Screencast) : Parameters;
 
 /// <summary>
 /// Result of browsingContext.stopScreencast.
 /// </summary>
-public record StopScreencastResult : EmptyResult;
+/// <param name="Path">The path of the file the recording was written to.</param>
+/// <param name="Error">Why writing the file failed; null when it did not.</param>
+public record StopScreencastResult(string Path, string? Error) : EmptyResult;
 
 /// <summary>
 /// Parameters of browsingContext.traverseHistory.

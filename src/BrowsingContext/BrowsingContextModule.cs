@@ -177,11 +177,11 @@ public sealed class BrowsingContextModule
     }
 
     /// <summary>
-    /// Stops recording a context.
+    /// Stops the recording whose id startScreencast gave.
     /// </summary>
-    public Task<StopScreencastResult> StopScreencastAsync(BrowsingContext context, CancellationToken cancellationToken = default)
+    public Task<StopScreencastResult> StopScreencastAsync(string screencast, CancellationToken cancellationToken = default)
     {
-        return _broker.ExecuteCommandAsync("browsingContext.stopScreencast", new StopScreencastParameters(context), JsonContext.StopScreencastParameters, JsonContext.StopScreencastResult, cancellationToken);
+        return _broker.ExecuteCommandAsync("browsingContext.stopScreencast", new StopScreencastParameters(screencast), JsonContext.StopScreencastParameters, JsonContext.StopScreencastResult, cancellationToken);
     }
 
     /// <summary>

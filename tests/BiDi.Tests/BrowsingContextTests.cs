@@ -128,14 +128,30 @@ public class BrowsingContextTests
     }
 
     [Fact]
-    public async Task StartScreencastIsUnsupported()
+    public async Task ScreencastCommandsAreUnsupported()
     {
         await using var session = await BrowserSession.StartAsync();
         var tab = await FirstTabAsync(session.BiDi);
 
-        var error = await Assert.ThrowsAsync<BiDiException>(() => session.BiDi.BrowsingContext.StartScreencastAsync(tab));
+        var start = await Assert.ThrowsAsync<BiDiException>(() => session.BiDi.BrowsingContext.StartScreencastAsync(tab));
+        var stop = await Assert.ThrowsAsync<BiDiException>(() => session.BiDi.BrowsingContext.StopScreencastAsync("no-such-screencast"));
 
-        Assert.StartsWith("unsupported operation", error.Message);
+        Assert.StartsWith("unsupported operation", start.Message);
+        Assert.StartsWith("unsupported operation", stop.Message);
+    }
+
+    [Fact]
+    public void ScreencastIdIsWrittenAndReadInTheWireForm()
+    {
+        var json = BrowsingContextJsonSerializerContext.Default;
+
+        var started = JsonSerializer.Deserialize("""{"screencast":"s1","path":"/tmp/a.webm"}""", json.StartScreencastResult)!;
+        var stopped = JsonSerializer.Deserialize("""{"path":"/tmp/a.webm"}""", json.StopScreencastResult)!;
+
+        Assert.Equal("""{"screencast":"s1"}""", JsonSerializer.Serialize(new StopScreencastParameters(started.Screencast), json.StopScreencastParameters));
+        Assert.Equal("/tmp/a.webm", started.Path);
+        Assert.Equal("/tmp/a.webm", stopped.Path);
+        Assert.Null(stopped.Error);
     }
 
     [Fact]
