@@ -62,7 +62,17 @@ public class SessionTests
 
         await bidi.Session.EndAsync();
 
-        await Assert.ThrowsAsync<WebSocketException>(() => bidi.Session.StatusAsync());
+        // chromedriver drops the connection a moment after session.end answers, and a command
+        // sent while the socket is being aborted fails as cancelled rather than as closed.
+        var closed = await Record.ExceptionAsync(async () =>
+        {
+            for (int attempt = 0; attempt < 50; attempt++)
+            {
+                await bidi.Session.StatusAsync();
+                await Task.Delay(100);
+            }
+        });
+        Assert.True(closed is WebSocketException or OperationCanceledException, $"{closed}");
     }
 
     [Fact]
