@@ -25,10 +25,10 @@ public record Subscription
             Type typeToConvert,
             System.Text.Json.JsonSerializerOptions options)
         {
-            string? commandName = reader.GetString();
+            string? id = reader.GetString();
             // A JSON null token yields a null Subscription instead of one wrapping a null
             // identifier, so Value is never null after reading.
-            return commandName is null ? null : new Subscription(commandName);
+            return id is null ? null : new Subscription(id);
         }
 
         public override void Write(System.Text.Json.Utf8JsonWriter writer, Subscription value, System.Text.Json.JsonSerializerOptions options)
